@@ -54,7 +54,7 @@ public class PlayerCheck : MonoBehaviour
             Invoke("圖2", 0f);
             Tableexist = true;
         }
-        // Every frame at step 4 queues another 圖5, each setting step 5 after 3 s.
+        // Every frame at step 4 queues another 圖5; 3 s later each moves step 4, and only step 4, to 5.
         if ( UI換圖.i == 4)
         {
             Invoke("圖5", 3f);
@@ -96,7 +96,10 @@ public class PlayerCheck : MonoBehaviour
     }
     void 圖5()
     {
-        UI換圖.i = 5;
+        if (UI換圖.i == 4)
+        {
+            UI換圖.i = 5;
+        }
     }
 
     void 食譜完成()
