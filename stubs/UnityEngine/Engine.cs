@@ -70,9 +70,8 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours().Where(Runs))
                 b.Send("FixedUpdate");
             Physics();
-            foreach (MonoBehaviour b in Behaviours())
-                if (Runs(b))
-                    b.Send("Update");
+            foreach (MonoBehaviour b in Behaviours().Where(Runs))
+                b.Send("Update");
             RunInvokes();
             foreach (var (due, target) in destroys.Where(d => d.due <= now + Late).ToArray())
             {
